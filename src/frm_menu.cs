@@ -1,7 +1,8 @@
 /*
  * Shows the start menu. The QUITO and PROVINCIA buttons each open a modal frm_datoscarga with
  * TipoCarga set to the button's text, and the handler returns only when that dialog closes. The
- * ENTREGA FARMACIA button is wired to a handler whose body is empty.
+ * ENTREGA FARMACIA button is wired to a handler whose body is empty. The RECUPERAR HOJA RUTA
+ * button opens frm_recuperarhojaruta.
  */
 using System;
 using System.Drawing;
@@ -16,6 +17,7 @@ namespace PL_CargaEntregaCamion
         private System.Windows.Forms.Button btnEntrega;
         private System.Windows.Forms.Button btnQuito;
         private System.Windows.Forms.Button btnProvincia;
+        private System.Windows.Forms.Button btncargahojaruta;
         /// <summary>
         /// Required designer variable.
         /// </summary>
@@ -99,6 +101,7 @@ namespace PL_CargaEntregaCamion
             this.btnEntrega = new System.Windows.Forms.Button();
             this.btnQuito = new System.Windows.Forms.Button();
             this.btnProvincia = new System.Windows.Forms.Button();
+            this.btncargahojaruta = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // btnEntrega
@@ -128,12 +131,22 @@ namespace PL_CargaEntregaCamion
             this.btnProvincia.Text = "PROVINCIA";
             this.btnProvincia.Click += new System.EventHandler(this.btnProvincia_Click);
             // 
+            // btncargahojaruta
+            // 
+            this.btncargahojaruta.Location = new System.Drawing.Point(52, 199);
+            this.btncargahojaruta.Name = "btncargahojaruta";
+            this.btncargahojaruta.Size = new System.Drawing.Size(145, 41);
+            this.btncargahojaruta.TabIndex = 2;
+            this.btncargahojaruta.Text = "RECUPERAR HOJA RUTA";
+            this.btncargahojaruta.Click += new System.EventHandler(this.btncargahojaruta_Click);
+            // 
             // frm_menu
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(240, 268);
+            this.Controls.Add(this.btncargahojaruta);
             this.Controls.Add(this.btnProvincia);
             this.Controls.Add(this.btnQuito);
             this.Controls.Add(this.btnEntrega);

@@ -341,7 +341,7 @@ namespace PL_CargaEntregaCamion.Carga
                 var hojaRuta = getHojaRuta();
                 if (!DataStatic.EsModificar)
                 {
-                    var retornoguardar = DataProxy.GuardarHojaRuta(hojaRuta[0], hojaRuta[1], hojaRuta[2], hojaRuta[3]);
+                    var retornoguardar = DataProxy.GuardarHojaRuta(hojaRuta[0], hojaRuta[1], hojaRuta[2], "");
                     if (retornoguardar.Contains("OK|"))
                     {
                         MessageBox.Show("La guía se ha guardado correctamente, el número asignado es [" +

@@ -8,7 +8,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using RALDEVEL.Entities;
+using PL.Entities;
 using PL_CargaEntregaCamion.Estaticas;
 
 namespace PL_CargaEntregaCamion.Carga

@@ -16,7 +16,7 @@ namespace PL_CargaEntregaCamion.Estaticas
             try
             {
                 System.Reflection.Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
-                rutacarpeta = System.IO.Path.GetDirectoryName(asm.GetName().CodeBase);
+                rutacarpeta = System.IO.Path.GetDirectoryName(asm.Location);
 
                 System.IO.TextReader tr = System.IO.File.OpenText(rutacarpeta + "\\Configurations.txt");
                 string sinput = tr.ReadToEnd();
@@ -57,7 +57,7 @@ namespace PL_CargaEntregaCamion.Estaticas
         private static string rutaAplicacion()
         {
             System.Reflection.Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
-            string ruta = System.IO.Path.GetDirectoryName(asm.GetName().CodeBase);
+            string ruta = System.IO.Path.GetDirectoryName(asm.Location);
             return ruta;
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PL.Entities;
-using PL.Entities.Columnas;
 using System.Data;
 using System.Xml.Serialization;
 using System.IO;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System.Windows.Forms;
-using PL_CargaEntregaCamion.Servicios;
 using PL.Entities;
-using PL_CargaEntregaCamion.ServiciosGIA;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using System.Data;
@@ -66,7 +64,7 @@ namespace PL_CargaEntregaCamion.Carga.Provincia
             Guardado = false;
             lblzona.Text = Estaticas.DataStatic.IdZona + " - " + Estaticas.DataStatic.NombreZona;
             lblcliente.Text = "";
-            if (!Estaticas.DataStatic.EsModificar)
+            if (!Estaticas.DataStatic.EsModificar || Estaticas.DataStatic.ListCargaMovimiento == null)
                 Estaticas.DataStatic.ListCargaMovimiento = new List<MovimientoCarga>();
             
             getTotalEntregaProvincia();            
@@ -401,6 +399,7 @@ namespace PL_CargaEntregaCamion.Carga.Provincia
             {
                 frm_mensajecarga fmc = new frm_mensajecarga();
                 fmc.Completo = true;
+                fmc.GuiaErrores = guiaerror;
                 fmc.ShowDialog();
                 if (fmc.Guardado) this.Close();
             }

@@ -10,7 +10,6 @@ using PL_CargaEntregaCamion.Estaticas;
 using PL_CargaEntregaCamion.Proxy;
 using System.IO;
 using System.Xml.Serialization;
-using PL_CargaEntregaCamion.Imprimir;
 
 namespace PL_CargaEntregaCamion.Carga.Provincia
 {

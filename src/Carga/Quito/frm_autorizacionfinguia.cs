@@ -8,7 +8,6 @@ using PL.Entities;
 using PL_CargaEntregaCamion.Estaticas;
 using PL_CargaEntregaCamion.Proxy;
 using System.IO;
-using PL_CargaEntregaCamion.Imprimir;
 
 namespace PL_CargaEntregaCamion.Carga.Quito
 {

@@ -9,7 +9,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using RALDEVEL.Entities;
+using PL.Entities;
 using PL_CargaEntregaCamion.Estaticas;
 using PL_CargaEntregaCamion.Proxy;
 using System.Collections.Generic;
