@@ -54,6 +54,7 @@ namespace PL_CargaEntregaCamion.Carga
             this.panel1.Location = new System.Drawing.Point(3, 3);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(234, 48);
+            this.panel1.TabIndex = 0;
             // 
             // txtchofer
             // 
