@@ -5,7 +5,7 @@
  * Uso: mono FarmaLogistic.exe http://127.0.0.1:8085/ datos.xml
  */
 using System;
-using System.IO;
+using System.Collections.Generic;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -72,7 +72,7 @@ namespace FarmaLogistic
                 peticion.Load(contexto.Request.InputStream);
                 XmlElement operacion = PrimerElemento(peticion.GetElementsByTagName("Body", SoapEnv)[0]);
                 metodo = operacion.LocalName;
-                var parametros = new System.Collections.Generic.List<string>();
+                List<string> parametros = new List<string>();
                 foreach (XmlNode nodo in operacion.ChildNodes)
                     if (nodo is XmlElement) parametros.Add(nodo.InnerText);
                 string resultado = Servicio.Ejecutar(metodo, parametros.ToArray());
@@ -114,7 +114,7 @@ namespace FarmaLogistic
         static string Sobre(Action<XmlWriter> contenido)
         {
             StringBuilder texto = new StringBuilder();
-            using (XmlWriter w = XmlWriter.Create(texto, new XmlWriterSettings { Encoding = Encoding.UTF8 }))
+            using (XmlWriter w = XmlWriter.Create(texto, new XmlWriterSettings { OmitXmlDeclaration = true }))
             {
                 w.WriteStartElement("soap", "Envelope", SoapEnv);
                 w.WriteStartElement("soap", "Body", SoapEnv);
@@ -122,7 +122,7 @@ namespace FarmaLogistic
                 w.WriteEndElement();
                 w.WriteEndElement();
             }
-            return texto.ToString().Replace("encoding=\"utf-16\"", "encoding=\"utf-8\"");
+            return texto.ToString();
         }
     }
 }
