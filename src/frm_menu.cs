@@ -2,7 +2,7 @@
  * Shows the start menu. The QUITO and PROVINCIA buttons each open a modal frm_datoscarga with
  * TipoCarga set to the button's text, and the handler returns only when that dialog closes. The
  * ENTREGA FARMACIA button is wired to a handler whose body is empty. The RECUPERAR HOJA RUTA
- * button opens frm_recuperarhojaruta.
+ * button opens frm_recuperarhojaruta, and the CARGA button opens frm_datoscarga without TipoCarga.
  */
 using System;
 using System.Drawing;
@@ -18,6 +18,7 @@ namespace PL_CargaEntregaCamion
         private System.Windows.Forms.Button btnQuito;
         private System.Windows.Forms.Button btnProvincia;
         private System.Windows.Forms.Button btncargahojaruta;
+        private System.Windows.Forms.Button btnCarga;
         /// <summary>
         /// Required designer variable.
         /// </summary>
@@ -102,6 +103,7 @@ namespace PL_CargaEntregaCamion
             this.btnQuito = new System.Windows.Forms.Button();
             this.btnProvincia = new System.Windows.Forms.Button();
             this.btncargahojaruta = new System.Windows.Forms.Button();
+            this.btnCarga = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // btnEntrega
@@ -140,6 +142,15 @@ namespace PL_CargaEntregaCamion
             this.btncargahojaruta.Text = "RECUPERAR HOJA RUTA";
             this.btncargahojaruta.Click += new System.EventHandler(this.btncargahojaruta_Click);
             // 
+            // btnCarga
+            // 
+            this.btnCarga.Location = new System.Drawing.Point(52, 11);
+            this.btnCarga.Name = "btnCarga";
+            this.btnCarga.Size = new System.Drawing.Size(145, 41);
+            this.btnCarga.TabIndex = 0;
+            this.btnCarga.Text = "CARGA";
+            this.btnCarga.Click += new System.EventHandler(this.btnCarga_Click);
+            // 
             // frm_menu
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
@@ -150,6 +161,7 @@ namespace PL_CargaEntregaCamion
             this.Controls.Add(this.btnProvincia);
             this.Controls.Add(this.btnQuito);
             this.Controls.Add(this.btnEntrega);
+            this.Controls.Add(this.btnCarga);
             this.Menu = this.mainMenu1;
             this.Name = "frm_menu";
             this.Text = "Carga Camión";

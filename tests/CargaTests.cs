@@ -1,3 +1,4 @@
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using FarmaLogistic;
@@ -28,6 +29,22 @@ namespace PL_CargaEntregaCamion.Tests
             Pantalla.Control<TextBox>(form, "txtusuario").Text = usuario;
             Pantalla.Control<TextBox>(form, "txtclave").Text = clave;
             Pantalla.Invocar(form, menu);
+        }
+
+        /// <summary>La columna dada de lo que muestra la grilla (una DataTable o una DataView).</summary>
+        static string[] Columna(object form, string grilla, string columna)
+        {
+            object origen = Pantalla.Control<DataGrid>(form, grilla).DataSource;
+            DataView vista = origen as DataView ?? ((DataTable)origen).DefaultView;
+            return vista.Cast<DataRowView>().Select(fila => fila[columna].ToString()).ToArray();
+        }
+
+        /// <summary>Deja en DataStatic al chofer 1712345678 con lo que elige en frm_datoscarga.</summary>
+        static void JuanPerez(string idZona, string zona)
+        {
+            Servidor.Chofer("1712345678", "10", "JUAN PEREZ", idZona, zona);
+            DataStatic.IdPropietario = "P1"; DataStatic.NombrePropietario = "TRANSPORTES ANDINOS";
+            DataStatic.IdVehiculo = "20"; DataStatic.Placa = "PBA-1234";
         }
 
         [Fact]
@@ -114,9 +131,7 @@ namespace PL_CargaEntregaCamion.Tests
         public void UnaLecturaEquivocadaAutorizadaViajaConLaGuia()
         {
             Datos datos = Servidor.Reiniciar();
-            Servidor.Chofer("1712345678", "10", "JUAN PEREZ", "5", "NORTE");
-            DataStatic.IdPropietario = "P1"; DataStatic.NombrePropietario = "TRANSPORTES ANDINOS";
-            DataStatic.IdVehiculo = "20"; DataStatic.Placa = "PBA-1234";
+            JuanPerez("5", "NORTE");
             int autorizaciones = 0;
 
             Pantalla pantalla = Pantalla.Correr(() => new frm_cargaquito().ShowDialog(), form =>
@@ -207,6 +222,120 @@ namespace PL_CargaEntregaCamion.Tests
             Guia guia = Assert.Single(datos.Guias, g => g.Tipo == 2);
             Assert.Equal("C", guia.Cabecera.g_estado);
             Assert.Equal(new[] { "140", "141" }, datos.Detalles.Where(d => d.g_cod == guia.Cabecera.g_cod).Select(d => d.trst_mov));
+        }
+
+        [Fact]
+        public void QuitoMuestraLosPendientesDeCertificadoPickingYLectura()
+        {
+            Servidor.Reiniciar();
+            JuanPerez("5", "NORTE");
+            string[][] vistos = new string[5][];
+
+            Pantalla.Correr(() => new frm_cargaquito().ShowDialog(), form =>
+            {
+                if (form is frm_cargaquito)
+                {
+                    Pantalla.Leer(form, "txtmovimiento", "FA121C1");
+                    foreach (string boton in new[] { "btncertificado_Click", "btnpicking_Click", "linkLabel1_Click" })
+                        Pantalla.Invocar(form, boton);
+                    Pantalla.Cerrar(form);
+                    return true;
+                }
+                if (form is frm_pendientescertificado)
+                    vistos[0] = Columna(form, "dgcertificado", "Movimiento");
+                else if (form is frm_pendientespicking)
+                {
+                    vistos[1] = Columna(form, "dgImpresos", "Movimiento");
+                    vistos[2] = Columna(form, "dgImpresos", "Usuario");
+                    vistos[3] = Columna(form, "dgNoimpresos", "Movimiento");
+                }
+                else if (form is frm_pendientesinleer)
+                    vistos[4] = Columna(form, "dgmovimientos", "Movimiento");
+                return false;
+            });
+
+            Assert.Equal(new[] { new[] { "FA130" }, new[] { "FA131" }, new[] { "mgarcia" }, new[] { "FA132" }, new[] { "120", "122" } }, vistos);
+        }
+
+        [Fact]
+        public void QuitoActualizarGuardaLoLeidoEnLaGuiaAbiertaYLoQuitaDeLaLista()
+        {
+            Datos datos = Servidor.Reiniciar();
+            JuanPerez("5", "NORTE");
+            string[] lista = null;
+
+            Pantalla.Correr(() => new frm_cargaquito().ShowDialog(), form =>
+            {
+                if (!(form is frm_cargaquito)) return false;
+                Pantalla.Leer(form, "txtmovimiento", "FA121C1");
+                Pantalla.Invocar(form, "menuItem1_Click");
+                lista = DataStatic.ListCargaMovimiento.Select(m => m.Movimiento).ToArray();
+                Pantalla.Cerrar(form);
+                return true;
+            });
+
+            Assert.Equal("121", Assert.Single(datos.Detalles, d => d.g_cod == 5).trst_mov);
+            Assert.Equal(new[] { "120", "122" }, lista);
+        }
+
+        [Fact]
+        public void ProvinciaFinalizadaSinCompletarGuardaLoLeidoAMediasConSuError()
+        {
+            Datos datos = Servidor.Reiniciar();
+            JuanPerez("7", "AMBATO");
+
+            Pantalla pantalla = Pantalla.Correr(() => new frm_cargaprovincia().ShowDialog(), form =>
+            {
+                if (form is frm_cargaprovincia)
+                {
+                    foreach (string codigo in new[] { "FA141C1", "FA140C1", "FA140C9" })
+                        Pantalla.Leer(form, "txtmovimiento", codigo);
+                    Pantalla.Invocar(form, "miFinalizar_Click");
+                }
+                else if (form is frm_autorizacionentregaerror)
+                    Autorizar(form, "jlogistica", "1234", "miautorizar_Click");
+                else if (form is frm_mensajecarga)
+                    Pantalla.Invocar(form, "btncontinuar_Click");
+                else return false;
+                return true;
+            });
+
+            Assert.Equal("Los datos se han guardado correctamente...", pantalla.Mensajes.Last());
+            Guia guia = Assert.Single(datos.Guias, g => g.Tipo == 2);
+            PL.Entities.TrstGuiaDet detalle = Assert.Single(datos.Detalles, d => d.trst_mov == "140");
+            Assert.Equal(new object[] { guia.Cabecera.g_cod, "F" }, new object[] { detalle.g_cod, detalle.tgd_estado_movimiento });
+            PL.Entities.PLGuiaCamionErrores error = Assert.Single(datos.Errores);
+            Assert.Equal(new object[] { guia.Cabecera.g_cod, "140", "C9," }, new object[] { error.gce_codigo_guia, error.gce_movimiento, error.gce_contenedor });
+        }
+
+        [Fact]
+        public void CargaContinuaLaGuiaPendienteDelChofer()
+        {
+            Datos datos = Servidor.Reiniciar();
+            datos.Vehiculos.Add(new Vehiculo { Codigo = "21", Placa = "PCC-5678", Cedula = "1798765432" });
+            Servidor.Chofer("1798765432", "11", "PEDRO LOPEZ", "6", "SUR");
+
+            Pantalla pantalla = DesdeMenu("btnCarga", form =>
+            {
+                if (form is frm_datoscarga)
+                {
+                    Assert.Equal("4", Pantalla.Control<Label>(form, "lblhojaruta").Text);
+                    Pantalla.Invocar(form, "miaceptar_Click");
+                }
+                else if (form is frm_carga)
+                {
+                    Pantalla.Leer(form, "txtmovimiento", "FA150C1");
+                    Pantalla.Leer(form, "txtmovimiento", "FA150F1");
+                    Pantalla.Invocar(form, "mi_cerrarguia_Click");
+                }
+                else return false;
+                return true;
+            });
+
+            Assert.Equal(new[] { "frm_menu", "frm_datoscarga", "frm_carga" }, pantalla.Abiertas);
+            Assert.Equal(new[] { "La guía se ha guardado correctamente, el número asignado es [4]..." }, pantalla.Mensajes);
+            Assert.True(DataStatic.EsModificar);
+            Assert.Equal(new[] { "111", "150" }, datos.Detalles.Where(d => d.g_cod == 4).Select(d => d.trst_mov));
         }
     }
 }

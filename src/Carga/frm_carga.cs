@@ -146,7 +146,7 @@ namespace PL_CargaEntregaCamion.Carga
         {
             lbldatoszona.Text = DataStatic.IdZona + " - " + DataStatic.NombreZona;
 
-            if (!DataStatic.EsModificar) DataStatic.ListCargaMovimiento = new List<MovimientoCarga>();
+            if (!DataStatic.EsModificar || DataStatic.ListCargaMovimiento == null) DataStatic.ListCargaMovimiento = new List<MovimientoCarga>();
         }
 
         private void txtmovimiento_KeyPress(object sender, KeyPressEventArgs e)
