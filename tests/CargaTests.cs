@@ -47,6 +47,13 @@ namespace PL_CargaEntregaCamion.Tests
             DataStatic.IdVehiculo = "20"; DataStatic.Placa = "PBA-1234";
         }
 
+        /// <summary>Deja en DataStatic al chofer 1798765432, con la guia 4 abierta, y le da un vehiculo.</summary>
+        static void PedroLopezConVehiculo(Datos datos)
+        {
+            datos.Vehiculos.Add(new Vehiculo { Codigo = "21", Placa = "PCC-5678", Cedula = "1798765432" });
+            Servidor.Chofer("1798765432", "11", "PEDRO LOPEZ", "6", "SUR");
+        }
+
         [Fact]
         public void QuitoAbreLaCargaConLoElegidoYLosTotalesDeLaZona()
         {
@@ -100,8 +107,7 @@ namespace PL_CargaEntregaCamion.Tests
         public void QuitoContinuaLaGuiaAbiertaDelChofer()
         {
             Datos datos = Servidor.Reiniciar();
-            datos.Vehiculos.Add(new Vehiculo { Codigo = "21", Placa = "PCC-5678", Cedula = "1798765432" });
-            Servidor.Chofer("1798765432", "11", "PEDRO LOPEZ", "6", "SUR");
+            PedroLopezConVehiculo(datos);
 
             Pantalla pantalla = DesdeMenu("btnQuito", form =>
             {
@@ -312,8 +318,7 @@ namespace PL_CargaEntregaCamion.Tests
         public void CargaContinuaLaGuiaPendienteDelChofer()
         {
             Datos datos = Servidor.Reiniciar();
-            datos.Vehiculos.Add(new Vehiculo { Codigo = "21", Placa = "PCC-5678", Cedula = "1798765432" });
-            Servidor.Chofer("1798765432", "11", "PEDRO LOPEZ", "6", "SUR");
+            PedroLopezConVehiculo(datos);
 
             Pantalla pantalla = DesdeMenu("btnCarga", form =>
             {
