@@ -269,19 +269,26 @@ namespace PL_CargaEntregaCamion.Tests
             Datos datos = Servidor.Reiniciar();
             JuanPerez("5", "NORTE");
             string[] lista = null;
+            string[] cajas = null;
 
-            Pantalla.Correr(() => new frm_cargaquito().ShowDialog(), form =>
+            Pantalla pantalla = Pantalla.Correr(() => new frm_cargaquito().ShowDialog(), form =>
             {
                 if (!(form is frm_cargaquito)) return false;
                 Pantalla.Leer(form, "txtmovimiento", "FA121C1");
                 Pantalla.Invocar(form, "menuItem1_Click");
                 lista = DataStatic.ListCargaMovimiento.Select(m => m.Movimiento).ToArray();
+                // con 120 leido a medias no se guarda nada: los totales no cambian
+                Pantalla.Leer(form, "txtmovimiento", "FA120C1");
+                Pantalla.Invocar(form, "menuItem1_Click");
+                cajas = new[] { "lblcajatotal", "lblcajaleida", "lblcajapendiente" }.Select(nombre => Pantalla.Control<Label>(form, nombre).Text).ToArray();
                 Pantalla.Cerrar(form);
                 return true;
             });
 
             Assert.Equal("121", Assert.Single(datos.Detalles, d => d.g_cod == 5).trst_mov);
             Assert.Equal(new[] { "120", "122" }, lista);
+            Assert.Equal(new[] { "No se puede actualizar, existen moviminetos sin leer totalmente..." }, pantalla.Mensajes);
+            Assert.Equal(new[] { "3", "2", "1" }, cajas);
         }
 
         [Fact]
@@ -311,7 +318,30 @@ namespace PL_CargaEntregaCamion.Tests
             PL.Entities.TrstGuiaDet detalle = Assert.Single(datos.Detalles, d => d.trst_mov == "140");
             Assert.Equal(new object[] { guia.Cabecera.g_cod, "F" }, new object[] { detalle.g_cod, detalle.tgd_estado_movimiento });
             PL.Entities.PLGuiaCamionErrores error = Assert.Single(datos.Errores);
-            Assert.Equal(new object[] { guia.Cabecera.g_cod, "140", "C9," }, new object[] { error.gce_codigo_guia, error.gce_movimiento, error.gce_contenedor });
+            Assert.Equal(new object[] { guia.Cabecera.g_cod, "140", "C9,", "jlogistica" }, new object[] { error.gce_codigo_guia, error.gce_movimiento, error.gce_contenedor, error.gce_usuario_logistica });
+
+            // sin ningun bulto leido tambien se finaliza sin completar, con su error
+            datos = Servidor.Reiniciar();
+            string mensaje = null;
+            Pantalla.Correr(() => new frm_cargaprovincia().ShowDialog(), form =>
+            {
+                if (form is frm_cargaprovincia)
+                {
+                    Pantalla.Leer(form, "txtmovimiento", "FA140C9");
+                    Pantalla.Invocar(form, "miFinalizar_Click");
+                }
+                else if (form is frm_autorizacionentregaerror)
+                    Autorizar(form, "jlogistica", "1234", "miautorizar_Click");
+                else if (form is frm_mensajecarga)
+                {
+                    mensaje = Pantalla.Control<Label>(form, "lblmensaje").Text;
+                    Pantalla.Invocar(form, "btncontinuar_Click");
+                }
+                else return false;
+                return true;
+            });
+            Assert.Equal("Se ha finalizado sin completar la lectura de bultos de PEDIDOS, TRASPASOS, CONSUMO y VALIJA.", mensaje);
+            Assert.Equal("140", Assert.Single(datos.Errores).gce_movimiento);
         }
 
         [Fact]

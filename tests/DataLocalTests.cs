@@ -51,6 +51,17 @@ namespace PL_CargaEntregaCamion.Tests
             Assert.Equal(new object[] { 4L, "PCC-5678", "6" }, transporte.Rows[0].ItemArray);
             Assert.Equal(1, transporte.Rows.Count);
             Assert.Equal("6", DataStatic.IdZona);
+
+            Pantalla desconocido = Pantalla.Correr(() => new frm_recuperarhojaruta().ShowDialog(), form =>
+            {
+                if (!(form is frm_recuperarhojaruta)) return false;
+                Pantalla.Leer(form, "txtchofer", "1798765432");
+                Pantalla.Leer(form, "txtchofer", "999");
+                Pantalla.Invocar(form, "btnProcesar_Click");
+                Pantalla.Cerrar(form);
+                return true;
+            });
+            Assert.Equal(new[] { "No existen datos por procesar, verifique e intente nuevamente..." }, desconocido.Mensajes);
         }
 
         [Fact]
@@ -86,7 +97,7 @@ namespace PL_CargaEntregaCamion.Tests
             using (SqliteConnection conexion = new SqliteConnection("Data Source=" + Path.Combine(carpeta, "DataLocal.db")))
             {
                 conexion.Open();
-                new SqliteCommand("INSERT INTO CHOFERES VALUES (10, '1712345678', 'JUAN PEREZ'); INSERT INTO ZONAS VALUES (5, 'NORTE');", conexion).ExecuteNonQuery();
+                new SqliteCommand("INSERT INTO CHOFERES VALUES (10, '1712345678', 'JUAN PEREZ'); INSERT INTO ZONAS VALUES (4, 'SUR'); INSERT INTO ZONAS VALUES (5, 'NORTE'); INSERT INTO ZONAS_CHOFER VALUES (5, 10);", conexion).ExecuteNonQuery();
             }
             Configuration.Tipoconexion = "LOCAL";
             Configuration.RutaAplicacion = carpeta;
@@ -106,6 +117,15 @@ namespace PL_CargaEntregaCamion.Tests
             Assert.Equal(new[] { "No existe el chofer seleccionado" }, pantalla.Mensajes);
             Assert.Equal(new[] { "frm_loguin", "frm_menu" }, pantalla.Abiertas);
             Assert.Equal("NORTE", DataStatic.NombreZona);
+
+            Pantalla carga = Pantalla.Correr(() => new frm_carga().ShowDialog(), form =>
+            {
+                if (!(form is frm_carga)) return false;
+                Pantalla.Leer(form, "txtmovimiento", "FA150C1");
+                Pantalla.Cerrar(form);
+                return true;
+            });
+            Assert.Equal(new[] { "No se puede consultar el movimiento [FA150]...." }, carga.Mensajes);
         }
     }
 }

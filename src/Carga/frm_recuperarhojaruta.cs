@@ -60,6 +60,8 @@ namespace PL_CargaEntregaCamion.Carga
             }
             else
             {
+                HojaRuta = new List<TrstGuia>();
+                dgmovimientos.DataSource = HojaRuta;
                 txtchofer.Text = "";
                 txtchofer.Focus();
             }
@@ -162,6 +164,7 @@ namespace PL_CargaEntregaCamion.Carga
                 DataStatic.EsModificar = false;
                 frm_carga frm = new frm_carga();
                 frm.ShowDialog();               
+                frm.Dispose();
                 this.Close();
             }
             catch (Exception ex)

@@ -20,6 +20,7 @@ namespace PL_CargaEntregaCamion.Estaticas
 
                 System.IO.TextReader tr = System.IO.File.OpenText(rutacarpeta + "\\Configurations.txt");
                 string sinput = tr.ReadToEnd();
+                tr.Close();
                 string[] saConfig;
 
                 string sData = sinput;

@@ -45,10 +45,18 @@ namespace PL_Data
             return Serializar(lista);
         }
 
+        public String getZonasChofer(String idChofer)
+        {
+            List<Zonas> lista = new List<Zonas>();
+            foreach (DataRow fila in Consultar("SELECT z.ID_ZONA, z.Z_DESC FROM ZONAS z INNER JOIN ZONAS_CHOFER zc ON zc.ID_ZONA = z.ID_ZONA WHERE zc.chf_cod = @valor", idChofer).Rows)
+                lista.Add(new Zonas { ID_ZONA = Convert.ToInt32(fila["ID_ZONA"]), Z_DESC = fila["Z_DESC"].ToString() });
+            return Serializar(lista);
+        }
+
         public String getChofer(String cedula)
         {
             List<Choferes> lista = new List<Choferes>();
-            foreach (DataRow fila in Consultar("SELECT chf_cod, chf_nombre FROM CHOFERES WHERE chf_cedula = @cedula", cedula).Rows)
+            foreach (DataRow fila in Consultar("SELECT chf_cod, chf_nombre FROM CHOFERES WHERE chf_cedula = @valor", cedula).Rows)
                 lista.Add(new Choferes { chf_cod = Convert.ToInt32(fila["chf_cod"]), chf_nombre = fila["chf_nombre"].ToString() });
             return Serializar(lista);
         }
@@ -56,7 +64,7 @@ namespace PL_Data
         public String getPropietario(String cedula)
         {
             List<Propietarios> lista = new List<Propietarios>();
-            foreach (DataRow fila in Consultar("SELECT p_cod, p_nombre FROM PROPIETARIOS WHERE chf_cedula = @cedula", cedula).Rows)
+            foreach (DataRow fila in Consultar("SELECT p_cod, p_nombre FROM PROPIETARIOS WHERE chf_cedula = @valor", cedula).Rows)
                 lista.Add(new Propietarios { p_cod = fila["p_cod"].ToString(), p_nombre = fila["p_nombre"].ToString() });
             return Serializar(lista);
         }
@@ -64,7 +72,7 @@ namespace PL_Data
         public String getVehiculo(String cedula)
         {
             List<Vehiculos> lista = new List<Vehiculos>();
-            foreach (DataRow fila in Consultar("SELECT v_cod, v_placa FROM VEHICULOS WHERE chf_cedula = @cedula", cedula).Rows)
+            foreach (DataRow fila in Consultar("SELECT v_cod, v_placa FROM VEHICULOS WHERE chf_cedula = @valor", cedula).Rows)
                 lista.Add(new Vehiculos { v_cod = fila["v_cod"].ToString(), v_placa = fila["v_placa"].ToString() });
             return Serializar(lista);
         }
@@ -126,13 +134,13 @@ namespace PL_Data
             }
         }
 
-        private DataTable Consultar(String consulta, String cedula)
+        private DataTable Consultar(String consulta, String valor)
         {
             using (SqliteConnection conexion = Abrir())
             using (SqliteCommand comando = new SqliteCommand(consulta, conexion))
             {
-                if (cedula != null)
-                    comando.Parameters.AddWithValue("@cedula", cedula);
+                if (valor != null)
+                    comando.Parameters.AddWithValue("@valor", valor);
                 DataTable tabla = new DataTable();
                 new SqliteDataAdapter(comando).Fill(tabla);
                 return tabla;

@@ -61,6 +61,12 @@ CREATE TABLE ZONAS (
     Z_DESC TEXT
 );
 
+-- Zonas asignadas a cada chofer (por chf_cod)
+CREATE TABLE ZONAS_CHOFER (
+    ID_ZONA INTEGER,
+    chf_cod INTEGER
+);
+
 CREATE TABLE PROPIETARIOS (
     p_cod TEXT,
     p_nombre TEXT,

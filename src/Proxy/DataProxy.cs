@@ -56,7 +56,7 @@ namespace PL_CargaEntregaCamion.Proxy
             if (Estaticas.Configuration.Tipoconexion.Equals("LOCAL"))
             {
                 PL_Data.DataLocal data = new PL_Data.DataLocal(Estaticas.Configuration.RutaAplicacion);
-                String xmlString = data.getZonas();
+                String xmlString = data.getZonasChofer(idChofer);
                 XmlSerializer serializer = new XmlSerializer(
                     typeof(List<Zonas>));
                 StringReader reader = new StringReader(xmlString);
@@ -188,11 +188,16 @@ namespace PL_CargaEntregaCamion.Proxy
             if (Estaticas.Configuration.Tipoconexion.Equals("LOCAL"))
             {
                 PL_Data.DataLocal data = new PL_Data.DataLocal(Estaticas.Configuration.RutaAplicacion);
+                //la base local no guarda movimientos: sin datos la lista queda vacia, como con el servicio
                 String xmlString ="";
-                XmlSerializer serializer = new XmlSerializer(
-                    typeof(List<MovimientoCarga>));
-                StringReader reader = new StringReader(xmlString);
-                listar = (List<MovimientoCarga>)serializer.Deserialize(reader);
+                if (!xmlString.Equals("")) {
+                    XmlSerializer serializer = new XmlSerializer(
+                        typeof(List<MovimientoCarga>));
+                    StringReader reader = new StringReader(xmlString);
+                    listar = (List<MovimientoCarga>)serializer.Deserialize(reader);
+                }
+                else
+                    listar = new List<MovimientoCarga>();
             }
             else
             {
@@ -373,8 +378,9 @@ namespace PL_CargaEntregaCamion.Proxy
                     listar = new List<TrstGuia>();
                 return listar;
             }
-            catch
+            catch (Exception e)
             {
+                MessageBox.Show(e.Message);
                 return new List<TrstGuia>();
             }
         }
@@ -405,8 +411,9 @@ namespace PL_CargaEntregaCamion.Proxy
                     listar = new List<TrstGuiaDet>();
                 return listar;
             }
-            catch
+            catch (Exception e)
             {
+                MessageBox.Show(e.Message);
                 return new List<TrstGuiaDet>();
             }
         }

@@ -273,9 +273,10 @@ namespace PL_CargaEntregaCamion.Carga.Provincia
                         PLGuiaCamionErrores gce = guiaerror.Find(t => t.gce_movimiento == hojaruta.Movimiento && t.gce_tipo == hojaruta.TipoMovimiento && t.gce_contenedor == tipocontenedorcantidad);
                         if (gce == null)
                         {
-                            guiaerror.Add(new PLGuiaCamionErrores { gce_cedula_chofer = Estaticas.DataStatic.CedulaChofer, gce_codigo_guia = -1, gce_fecha = DateTime.Now, gce_id_chofer = Estaticas.DataStatic.IdChofer, gce_id_zona = Estaticas.DataStatic.IdZona, gce_movimiento = hojaruta.Movimiento, gce_tipo = hojaruta.TipoMovimiento, gce_contenedor = tipocontenedorcantidad, gce_usuario_logistica = "" });   
+                            guiaerror.Add(new PLGuiaCamionErrores { gce_cedula_chofer = Estaticas.DataStatic.CedulaChofer, gce_codigo_guia = -1, gce_fecha = DateTime.Now, gce_id_chofer = Estaticas.DataStatic.IdChofer, gce_id_zona = Estaticas.DataStatic.IdZona, gce_movimiento = hojaruta.Movimiento, gce_tipo = hojaruta.TipoMovimiento, gce_contenedor = tipocontenedorcantidad, gce_usuario_logistica = f.UsuarioLogistica });   
                         }
                     }
+                    f.Dispose();
                 }
             }
             else
@@ -386,7 +387,7 @@ namespace PL_CargaEntregaCamion.Carga.Provincia
 
         private void miFinalizar_Click(object sender, EventArgs e)
         {
-            List<MovimientoCarga> lst = Estaticas.DataStatic.ListCargaMovimiento.Where(t => t.EstadoLectura == "T").ToList<MovimientoCarga>();
+            List<MovimientoCarga> lst = Estaticas.DataStatic.ListCargaMovimiento.Where(t => t.EstadoLectura != "T").ToList<MovimientoCarga>();
             if (lst.Count > 0)
             {
                 frm_mensajecarga fmc = new frm_mensajecarga();

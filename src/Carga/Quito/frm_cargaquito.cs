@@ -294,6 +294,7 @@ namespace PL_CargaEntregaCamion.Carga.Quito
                                 });
                         }
                     }
+                    frmautorizacion.Dispose();
                 }
             }
             else
@@ -410,7 +411,14 @@ namespace PL_CargaEntregaCamion.Carga.Quito
 
         private void RefrescarInformacion()
         {
+            List<MovimientoCarga> listaanterior = DataStatic.ListCargaMovimiento;
             getDetalleEntregaQuito();
+            //si no se guardo ni se recargo la lista, los totales del servidor no cambiaron
+            if (DataStatic.ListCargaMovimiento == listaanterior)
+            {
+                txtmovimiento.Focus();
+                return;
+            }
             getTotalEntregaQuito();
 
             DataStatic.CajasProcesada = Convert.ToInt32(lblcajaleida.Text);
