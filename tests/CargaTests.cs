@@ -297,37 +297,13 @@ namespace PL_CargaEntregaCamion.Tests
             Datos datos = Servidor.Reiniciar();
             JuanPerez("7", "AMBATO");
 
-            Pantalla pantalla = Pantalla.Correr(() => new frm_cargaprovincia().ShowDialog(), form =>
-            {
-                if (form is frm_cargaprovincia)
-                {
-                    foreach (string codigo in new[] { "FA141C1", "FA140C1", "FA140C9" })
-                        Pantalla.Leer(form, "txtmovimiento", codigo);
-                    Pantalla.Invocar(form, "miFinalizar_Click");
-                }
-                else if (form is frm_autorizacionentregaerror)
-                    Autorizar(form, "jlogistica", "1234", "miautorizar_Click");
-                else if (form is frm_mensajecarga)
-                    Pantalla.Invocar(form, "btncontinuar_Click");
-                else return false;
-                return true;
-            });
-
-            Assert.Equal("Los datos se han guardado correctamente...", pantalla.Mensajes.Last());
-            Guia guia = Assert.Single(datos.Guias, g => g.Tipo == 2);
-            PL.Entities.TrstGuiaDet detalle = Assert.Single(datos.Detalles, d => d.trst_mov == "140");
-            Assert.Equal(new object[] { guia.Cabecera.g_cod, "F" }, new object[] { detalle.g_cod, detalle.tgd_estado_movimiento });
-            PL.Entities.PLGuiaCamionErrores error = Assert.Single(datos.Errores);
-            Assert.Equal(new object[] { guia.Cabecera.g_cod, "140", "C9,", "jlogistica" }, new object[] { error.gce_codigo_guia, error.gce_movimiento, error.gce_contenedor, error.gce_usuario_logistica });
-
-            // sin ningun bulto leido tambien se finaliza sin completar, con su error
-            datos = Servidor.Reiniciar();
             string mensaje = null;
-            Pantalla.Correr(() => new frm_cargaprovincia().ShowDialog(), form =>
+            System.Func<string[], Pantalla> finalizar = codigos => Pantalla.Correr(() => new frm_cargaprovincia().ShowDialog(), form =>
             {
                 if (form is frm_cargaprovincia)
                 {
-                    Pantalla.Leer(form, "txtmovimiento", "FA140C9");
+                    foreach (string codigo in codigos)
+                        Pantalla.Leer(form, "txtmovimiento", codigo);
                     Pantalla.Invocar(form, "miFinalizar_Click");
                 }
                 else if (form is frm_autorizacionentregaerror)
@@ -340,6 +316,18 @@ namespace PL_CargaEntregaCamion.Tests
                 else return false;
                 return true;
             });
+
+            Pantalla pantalla = finalizar(new[] { "FA141C1", "FA140C1", "FA140C9" });
+            Assert.Equal("Los datos se han guardado correctamente...", pantalla.Mensajes.Last());
+            Guia guia = Assert.Single(datos.Guias, g => g.Tipo == 2);
+            PL.Entities.TrstGuiaDet detalle = Assert.Single(datos.Detalles, d => d.trst_mov == "140");
+            Assert.Equal(new object[] { guia.Cabecera.g_cod, "F" }, new object[] { detalle.g_cod, detalle.tgd_estado_movimiento });
+            PL.Entities.PLGuiaCamionErrores error = Assert.Single(datos.Errores);
+            Assert.Equal(new object[] { guia.Cabecera.g_cod, "140", "C9,", "jlogistica" }, new object[] { error.gce_codigo_guia, error.gce_movimiento, error.gce_contenedor, error.gce_usuario_logistica });
+
+            // sin ningun bulto leido tambien se finaliza sin completar, con su error
+            datos = Servidor.Reiniciar();
+            finalizar(new[] { "FA140C9" });
             Assert.Equal("Se ha finalizado sin completar la lectura de bultos de PEDIDOS, TRASPASOS, CONSUMO y VALIJA.", mensaje);
             Assert.Equal("140", Assert.Single(datos.Errores).gce_movimiento);
         }

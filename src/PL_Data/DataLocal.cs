@@ -39,18 +39,12 @@ namespace PL_Data
 
         public String getZonas()
         {
-            List<Zonas> lista = new List<Zonas>();
-            foreach (DataRow fila in Consultar("SELECT ID_ZONA, Z_DESC FROM ZONAS", null).Rows)
-                lista.Add(new Zonas { ID_ZONA = Convert.ToInt32(fila["ID_ZONA"]), Z_DESC = fila["Z_DESC"].ToString() });
-            return Serializar(lista);
+            return SerializarZonas(Consultar("SELECT ID_ZONA, Z_DESC FROM ZONAS", null));
         }
 
         public String getZonasChofer(String idChofer)
         {
-            List<Zonas> lista = new List<Zonas>();
-            foreach (DataRow fila in Consultar("SELECT z.ID_ZONA, z.Z_DESC FROM ZONAS z INNER JOIN ZONAS_CHOFER zc ON zc.ID_ZONA = z.ID_ZONA WHERE zc.chf_cod = @valor", idChofer).Rows)
-                lista.Add(new Zonas { ID_ZONA = Convert.ToInt32(fila["ID_ZONA"]), Z_DESC = fila["Z_DESC"].ToString() });
-            return Serializar(lista);
+            return SerializarZonas(Consultar("SELECT z.ID_ZONA, z.Z_DESC FROM ZONAS z INNER JOIN ZONAS_CHOFER zc ON zc.ID_ZONA = z.ID_ZONA WHERE zc.chf_cod = @valor", idChofer));
         }
 
         public String getChofer(String cedula)
@@ -145,6 +139,14 @@ namespace PL_Data
                 new SqliteDataAdapter(comando).Fill(tabla);
                 return tabla;
             }
+        }
+
+        private static String SerializarZonas(DataTable tabla)
+        {
+            List<Zonas> lista = new List<Zonas>();
+            foreach (DataRow fila in tabla.Rows)
+                lista.Add(new Zonas { ID_ZONA = Convert.ToInt32(fila["ID_ZONA"]), Z_DESC = fila["Z_DESC"].ToString() });
+            return Serializar(lista);
         }
 
         private static String Serializar<T>(List<T> lista)
