@@ -78,7 +78,7 @@ namespace PL_CargaEntregaCamion
 
         private void txtusuario_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == System.Convert.ToChar(13))
+            if (e.KeyChar == '\r')
             {
                 btnaceptar_Click(btnaceptar, new EventArgs());
             }

@@ -151,7 +151,7 @@ namespace PL_CargaEntregaCamion.Carga
 
         private void txtmovimiento_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == '\r')
             {
                 try
                 {

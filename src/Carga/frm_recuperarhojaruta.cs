@@ -36,7 +36,7 @@ namespace PL_CargaEntregaCamion.Carga
 
         private void txtchofer_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == System.Convert.ToChar(13))
+            if (e.KeyChar == '\r')
             {
                 cedulachofer = txtchofer.Text;
                 CargarInformacion();

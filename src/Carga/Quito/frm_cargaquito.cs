@@ -116,7 +116,7 @@ namespace PL_CargaEntregaCamion.Carga.Quito
 
         private void txtmovimiento_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == '\r')
             {
                 try
                 {
