@@ -188,7 +188,7 @@ namespace PL_CargaEntregaCamion.Carga
 
                     if (val == null)
                     {
-                        val = ConsultatMovimiento(sobrante, transaccion, tipocontperpaq + cont + ",");
+                        val = ConsultarMovimiento(sobrante, transaccion, tipocontperpaq + cont + ",");
                         if (val != null) DataStatic.ListCargaMovimiento.Add(val);
                     }
                     else
@@ -231,7 +231,7 @@ namespace PL_CargaEntregaCamion.Carga
             return null;
         }
 
-        private MovimientoCarga ConsultatMovimiento(string movimiento, string tipomovimiento,
+        private MovimientoCarga ConsultarMovimiento(string movimiento, string tipomovimiento,
             string tipocontenedorcantidad)
         {
             var idZona = DataStatic.IdZona;

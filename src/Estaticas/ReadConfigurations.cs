@@ -36,11 +36,11 @@ namespace PL_CargaEntregaCamion.Estaticas
 
                 Configuration.RutaAplicacion = rutacarpeta;
             }
-            catch (Exception ERE)
+            catch (Exception ex)
             {
                 // On any failure the settings fall back to an empty address and LOCAL mode, and
                 // RutaAplicacion is left unassigned.
-                System.Windows.Forms.MessageBox.Show(ERE.Message);
+                System.Windows.Forms.MessageBox.Show(ex.Message);
                 Configuration.Urlmatriz = "";
                 Configuration.Tipoconexion = "LOCAL";
             }

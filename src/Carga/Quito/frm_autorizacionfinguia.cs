@@ -232,7 +232,7 @@ namespace PL_CargaEntregaCamion.Carga.Quito
         private string[] getHojaRuta()
         {
             string guia = "";
-            string gensXGuia = "";
+            string guiaDet = "";
             string guiaTransp = "";
             string erroresGuia = "";
 
@@ -320,7 +320,7 @@ namespace PL_CargaEntregaCamion.Carga.Quito
             strXmlWrite = new StringWriter();
             xmlWrite = new XmlSerializer(typeof(List<TrstGuiaDet>));
             xmlWrite.Serialize(strXmlWrite, gdet);
-            gensXGuia = strXmlWrite.ToString();
+            guiaDet = strXmlWrite.ToString();
 
             strXmlWrite = new StringWriter();
             xmlWrite = new XmlSerializer(typeof(List<TrstGuiaTransporte>));
@@ -337,7 +337,7 @@ namespace PL_CargaEntregaCamion.Carga.Quito
             else
                 erroresGuia = "";
 
-            return new string[] { guia, gensXGuia, guiaTransp, erroresGuia };
+            return new string[] { guia, guiaDet, guiaTransp, erroresGuia };
         }
 
         private void frm_autorizacionfinguia_Load(object sender, EventArgs e)

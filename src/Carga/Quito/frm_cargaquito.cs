@@ -21,9 +21,9 @@ namespace PL_CargaEntregaCamion.Carga.Quito
 
         private void Alerta()
         {
-            System.Threading.ThreadStart tsFAcceso = new System.Threading.ThreadStart(Sonido);
-            System.Threading.Thread thFormAcceso = new System.Threading.Thread(tsFAcceso);
-            thFormAcceso.Start();
+            System.Threading.ThreadStart start = new System.Threading.ThreadStart(Sonido);
+            System.Threading.Thread t = new System.Threading.Thread(start);
+            t.Start();
         }
 
         private void Sonido()
@@ -122,7 +122,7 @@ namespace PL_CargaEntregaCamion.Carga.Quito
                 {
                     txtmovimiento.Text = txtmovimiento.Text.ToUpper();
 
-                    int EsCaja = 0;
+                    int indice = 0;
                     string codigobarras = txtmovimiento.Text;
 
                     if (codigobarras.Length == 0)
@@ -133,25 +133,25 @@ namespace PL_CargaEntregaCamion.Carga.Quito
                     int cantidad_ = 0;
 
 
-                    EsCaja = movimiento_.IndexOf("C");
+                    indice = movimiento_.IndexOf("C");
                     tipocontenedor_ = "";
-                    if (EsCaja > 0)
+                    if (indice > 0)
                         tipocontenedor_ = "C";
 
-                    if (EsCaja <= 0)
+                    if (indice <= 0)
                     {
-                        EsCaja = movimiento_.IndexOf("F");
+                        indice = movimiento_.IndexOf("F");
                         tipocontenedor_ = "F";
                     }
 
-                    if (EsCaja <= 0)
+                    if (indice <= 0)
                     {
-                        EsCaja = movimiento_.IndexOf("P");
+                        indice = movimiento_.IndexOf("P");
                         tipocontenedor_ = "P";
                     }
 
-                    movimiento_ = (Convert.ToInt32(movimiento_.Substring(0, EsCaja))).ToString();
-                    cantidad_ = Convert.ToInt32(codigobarras.Substring(EsCaja + 3));
+                    movimiento_ = (Convert.ToInt32(movimiento_.Substring(0, indice))).ToString();
+                    cantidad_ = Convert.ToInt32(codigobarras.Substring(indice + 3));
 
                     //busqueda a la lista del movimiento
                     MovimientoCarga mc = Existe(movimiento_);
@@ -450,18 +450,18 @@ namespace PL_CargaEntregaCamion.Carga.Quito
 
         private void btncertificado_Click(object sender, EventArgs e)
         {
-            frm_pendientescertificado frmpendientesicertificado = new frm_pendientescertificado();
-            frmpendientesicertificado.IdZona = DataStatic.IdZona;
-            frmpendientesicertificado.NombreZona = DataStatic.NombreZona;
-            frmpendientesicertificado.ShowDialog();
+            frm_pendientescertificado frmpendientescertificado = new frm_pendientescertificado();
+            frmpendientescertificado.IdZona = DataStatic.IdZona;
+            frmpendientescertificado.NombreZona = DataStatic.NombreZona;
+            frmpendientescertificado.ShowDialog();
         }
 
         private void btnpicking_Click(object sender, EventArgs e)
         {
-            frm_pendientespicking frmpromocion = new frm_pendientespicking();
-            frmpromocion.IdZona = DataStatic.IdZona;
-            frmpromocion.NombreZona = DataStatic.NombreZona;
-            frmpromocion.ShowDialog();
+            frm_pendientespicking frmpendientespicking = new frm_pendientespicking();
+            frmpendientespicking.IdZona = DataStatic.IdZona;
+            frmpendientespicking.NombreZona = DataStatic.NombreZona;
+            frmpendientespicking.ShowDialog();
         }
 
         private void frm_cargaquito_KeyDown(object sender, KeyEventArgs e)
