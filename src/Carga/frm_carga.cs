@@ -181,8 +181,7 @@ namespace PL_CargaEntregaCamion.Carga
 
                     // separar baseta
                     sobrante = sobrante.Substring(0, longitud);
-                    var cont2 = cadena.Substring(longitud + 3);
-                    cont = Convert.ToInt32(cont2);
+                    cont = Convert.ToInt32(cadena.Substring(longitud + 3));
 
                     var val = Existe(sobrante);
 

@@ -50,8 +50,7 @@ namespace PL_CargaEntregaCamion.Carga
 
         void CargarChofer(string cedula)
         {
-            List<Choferes> choferes = new List<Choferes>();
-            choferes = DataProxy.getChoferes(cedula);
+            List<Choferes> choferes = DataProxy.getChoferes(cedula);
             if (choferes.Count > 0)
             {
                 DataStatic.IdChofer = choferes[0].chf_cod.ToString();
@@ -104,9 +103,7 @@ namespace PL_CargaEntregaCamion.Carga
         string getHojaRutaDetalle()
         {
             StringWriter sw = new StringWriter();
-            XmlSerializer serializer = new XmlSerializer(typeof(List<TrstGuia>));
-            sw = new StringWriter();
-            serializer = new XmlSerializer(typeof(List<TrstGuiaDet>));
+            XmlSerializer serializer = new XmlSerializer(typeof(List<TrstGuiaDet>));
             serializer.Serialize(sw, HojaRutaDetalle);
             return sw.ToString();
         }
@@ -114,9 +111,7 @@ namespace PL_CargaEntregaCamion.Carga
         string getHojaRutaTransporte()
         {
             StringWriter sw = new StringWriter();
-            XmlSerializer serializer = new XmlSerializer(typeof(List<TrstGuia>));
-            sw = new StringWriter();
-            serializer = new XmlSerializer(typeof(List<TrstGuiaTransporte>));
+            XmlSerializer serializer = new XmlSerializer(typeof(List<TrstGuiaTransporte>));
             serializer.Serialize(sw, HojaRutaTransporte);
             return sw.ToString();
         }

@@ -23,10 +23,9 @@ namespace PL_CargaEntregaCamion.Estaticas
                 tr.Close();
                 string[] saConfig;
 
-                string sData = sinput;
                 // The text is split on newline only, and the Trim below strips a trailing carriage
                 // return, so both LF and CRLF files work.
-                saConfig = sData.Split('\n');
+                saConfig = sinput.Split('\n');
 
                 // Each of the first two lines must be key=value, and the text between the first
                 // and second '=' is kept, so "A=B" gives "B". Fewer lines or a missing '=' throws

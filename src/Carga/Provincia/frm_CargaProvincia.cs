@@ -90,8 +90,7 @@ namespace PL_CargaEntregaCamion.Carga.Provincia
 
         private void getTotalEntregaProvincia()
         {
-            List<TotalesCargaQuito> lista = new List<TotalesCargaQuito>();
-            lista = Proxy.DataProxy.getTotalesCargaProvincia(Estaticas.DataStatic.IdChofer);
+            List<TotalesCargaQuito> lista = Proxy.DataProxy.getTotalesCargaProvincia(Estaticas.DataStatic.IdChofer);
             if (lista.Count == 0) throw new Exception("No hay movimientos por procesar...");
             lblcajas.Text = lista[0].Cajas.ToString();
             lblfundas.Text = lista[0].Fundas.ToString();
@@ -213,8 +212,7 @@ namespace PL_CargaEntregaCamion.Carga.Provincia
         private MovimientoCarga Existe(String movimiento)
         {
             if (Estaticas.DataStatic.ListCargaMovimiento == null) return null;
-            List<PL.Entities.MovimientoCarga> lista = new List<MovimientoCarga>();
-            lista = Estaticas.DataStatic.ListCargaMovimiento.Where(t => t.Movimiento == movimiento).ToList<MovimientoCarga>();
+            List<PL.Entities.MovimientoCarga> lista = Estaticas.DataStatic.ListCargaMovimiento.Where(t => t.Movimiento == movimiento).ToList<MovimientoCarga>();
             if (lista.Count > 0) return lista[0];
             else return null;
         }
@@ -367,10 +365,7 @@ namespace PL_CargaEntregaCamion.Carga.Provincia
                 }
             }
             StringWriter sw = new StringWriter();
-            XmlSerializer xsp = new XmlSerializer(typeof(List<TrstGuia>));
-
-            sw = new StringWriter();
-            xsp = new XmlSerializer(typeof(List<TrstGuiaDet>));
+            XmlSerializer xsp = new XmlSerializer(typeof(List<TrstGuiaDet>));
             xsp.Serialize(sw, listahrdet);
 
             datosaux = sw.ToString();

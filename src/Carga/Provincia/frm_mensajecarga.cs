@@ -221,7 +221,7 @@ namespace PL_CargaEntregaCamion.Carga.Provincia
             List<TrstGuiaDet> gdet = new List<TrstGuiaDet>();
 
             int vTotalEnHojaRuta = 0;
-            vTotalEnHojaRuta = DataStatic.ListCargaMovimiento.FindAll(x => x.IdCliente == "").Count; ;
+            vTotalEnHojaRuta = DataStatic.ListCargaMovimiento.FindAll(x => x.IdCliente == "").Count;
 
             int i = 0;
             foreach (MovimientoCarga mov in lstCargaMov)
@@ -248,10 +248,7 @@ namespace PL_CargaEntregaCamion.Carga.Provincia
             }
 
             StringWriter strXmlWrite = new StringWriter();
-            XmlSerializer xmlWrite = new XmlSerializer(typeof(List<TrstGuia>));
-
-            strXmlWrite = new StringWriter();
-            xmlWrite = new XmlSerializer(typeof(List<TrstGuiaDet>));
+            XmlSerializer xmlWrite = new XmlSerializer(typeof(List<TrstGuiaDet>));
             xmlWrite.Serialize(strXmlWrite, gdet);
             guia = strXmlWrite.ToString();
 

@@ -268,7 +268,6 @@ namespace PL_CargaEntregaCamion.Carga.Quito
             List<TrstGuiaDet> gdet = new List<TrstGuiaDet>();
 
             int vTotalEnHojaRuta = 0;
-            vTotalEnHojaRuta = 0;
             int i = 0;
             foreach (MovimientoCarga mov in DataStatic.ListCargaMovimiento)
             {

@@ -57,8 +57,7 @@ namespace PL_CargaEntregaCamion.Carga.Quito
 
         private void getTotalEntregaQuito()
         {
-            List<TotalesCargaQuito> totalcargaquito = new List<TotalesCargaQuito>();
-            totalcargaquito = DataProxy.getTotalesCargaQuito(DataStatic.IdZona);
+            List<TotalesCargaQuito> totalcargaquito = DataProxy.getTotalesCargaQuito(DataStatic.IdZona);
 
             lblcajatotal.Text = totalcargaquito[0].Cajas.ToString();
             lblfundatotal.Text = totalcargaquito[0].Fundas.ToString();
@@ -399,10 +398,7 @@ namespace PL_CargaEntregaCamion.Carga.Quito
 
             // Usar XML serializador    
             StringWriter writer = new StringWriter();
-            XmlSerializer serializer = new XmlSerializer(typeof(List<TrstGuia>));
-
-            writer = new StringWriter();
-            serializer = new XmlSerializer(typeof(List<TrstGuiaDet>));
+            XmlSerializer serializer = new XmlSerializer(typeof(List<TrstGuiaDet>));
             serializer.Serialize(writer, listadetalle);
             CampoHojaRutaDetalleXML = writer.ToString();
 
